@@ -195,6 +195,7 @@ public class FormDBDC : System.Windows.Forms.Form
 				SetText(StripStatusLabelComment, "Files didn't open.");
 				RowCount = 0;
 				SetRowsCount(DataGridViewGenes, 0);
+				SetEnable(ButtonOpen, true);
                 // Free memory
 				GC.Collect();
                 System.Windows.Forms.MessageBox.Show("Files format is not correct.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -246,8 +247,7 @@ public class FormDBDC : System.Windows.Forms.Form
     private string CorrectGenes(string Gene)
     {
         // The text before the first line break is the title returned for the grid. The rest is
-        // kept as the sequence in Genes[RowInd]. CRLF breaks are removed from the sequence, but in
-        // the LF-only branch the "\n" breaks stay in.
+        // kept as the sequence in Genes[RowInd]. CRLF or LF breaks are removed from the sequence.
         if (Gene.IndexOf("\r\n") >= 0)
         {
             Genes[RowInd] = Gene.Remove(0, Gene.IndexOf("\r\n")).Replace("\r\n", "");
@@ -255,7 +255,7 @@ public class FormDBDC : System.Windows.Forms.Form
         }
         else
         {
-            Genes[RowInd] = Gene.Remove(0, Gene.IndexOf("\n"));
+            Genes[RowInd] = Gene.Remove(0, Gene.IndexOf("\n")).Replace("\n", "");
             return Gene.Substring(0, Gene.IndexOf("\n"));
         }
     }
@@ -285,10 +285,10 @@ public class FormDBDC : System.Windows.Forms.Form
 					else IsP = false;
 				}
                 // The last record has no '>' after it, so it is closed at the final character. The
-                // substring ends at i - 1, so the file's last character is left out.
+                // substring runs through that last character.
                 if (i == st.Length - 1)
                 {
-                    DataGridViewGenes[0, RowInd].Value = CorrectGenes(st.Substring(start + 1, i - start - 1));
+                    DataGridViewGenes[0, RowInd].Value = CorrectGenes(st.Substring(start + 1, i - start));
                     DataGridViewGenes[1, RowInd].Value = "";
                     RowInd++;
                     SetProgressBarValue(StripProgressBar, RowInd, RowCount);
@@ -493,22 +493,21 @@ public class FormDBDC : System.Windows.Forms.Form
                 oRange1.Interior.ColorIndex = 15;
                 oRange1.Font.Bold = true;
             }
-            // Copy the grid values into a string array
-            string[,] TempGenes = new string[m_grdData.Rows.Count, m_grdData.Columns.Count];
+            // Copy the grid values and the sequences into a string array
+            string[,] TempGenes = new string[m_grdData.Rows.Count, Headers.Length];
             for (int i = 0; i < m_grdData.Rows.Count; i++)
             {
                 for (int j = 0; j < m_grdData.Columns.Count; j++)
                 {
                     TempGenes[i, j] = m_grdData[j, i].Value.ToString();
                 }
+                TempGenes[i, 2] = Genes[i];
                 ind++;
                 SetProgressBarValue(StripProgressBar, ind, RowCount);
             }
             // Transfer Values to Excel
-            Excel.Range start = oSheet.get_Range("A2", "B" + (m_grdData.RowCount + 1).ToString());
+            Excel.Range start = oSheet.get_Range("A2", "C" + (m_grdData.RowCount + 1).ToString());
             start.Value2 = TempGenes;
-            start = oSheet.get_Range("C2", "C" + (m_grdData.RowCount + 1).ToString());
-            start.Value2 = Genes;
             oExcel.Visible = true;
             SetText(StripStatusLabelComment, "Files successfully saved.");
         }
