@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -45,13 +44,7 @@ namespace ExCaliBAR.Tests
         // The sheet as the Excel stand-in prints it, its header row aside
         static string[] SaveExcel(string export)
         {
-            FormConverter form = Open();
-            StringWriter sheet = new StringWriter();
-            TextWriter console = Console.Out;
-            Console.SetOut(sheet);
-            try { Call(form, export); }
-            finally { Console.SetOut(console); }
-            string[] lines = sheet.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+            string[] lines = Printed(Open(), export);
             Assert.Equal("Sequence 1\tSequence 2\tDistance", lines[0]);
             return lines.Skip(1).ToArray();
         }

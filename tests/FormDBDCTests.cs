@@ -94,17 +94,11 @@ namespace ExCaliBAR.Tests
         [Fact]
         public void ExcelShowsEachRecordWithItsOwnSequence()
         {
-            FormDBDC form = OpenAndEdit();
-            StringWriter sheet = new StringWriter();
-            TextWriter console = Console.Out;
-            Console.SetOut(sheet);
-            try { Call(form, "ExportExcel"); }
-            finally { Console.SetOut(console); }
             string[] expected = new string[4];
             expected[0] = "Input Genes\tEdited Genes\tGenes Info";
             for (int i = 0; i < 3; i++)
                 expected[i + 1] = Titles[i] + "\t" + Edited[i] + "\t" + Sequences[i];
-            Assert.Equal(expected, sheet.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
+            Assert.Equal(expected, Printed(OpenAndEdit(), "ExportExcel"));
         }
     }
 }

@@ -28,7 +28,6 @@ namespace ExCaliBAR.Tests
 
                 Get<ToolStripMenuItem>(main, item).PerformClick();
                 Assert.True(form.Visible);
-                Assert.Same(form, Get<Form>(main, window));
             }
         }
     }

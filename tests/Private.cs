@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Reflection;
 using Xunit;
 
@@ -24,6 +26,17 @@ namespace ExCaliBAR.Tests
         public static object Call(object o, string name, params object[] args)
         {
             return o.GetType().GetMethod(name, Flags).Invoke(o, args);
+        }
+
+        // The lines that the Excel stand-in prints while the form's export runs
+        public static string[] Printed(object o, string name)
+        {
+            StringWriter sheet = new StringWriter();
+            TextWriter console = Console.Out;
+            Console.SetOut(sheet);
+            try { Call(o, name); }
+            finally { Console.SetOut(console); }
+            return sheet.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
         }
     }
 }
