@@ -189,10 +189,11 @@ namespace ExCaliBAR
         /// </summary>
         private void OpenFileThread()
         {
+            StreamReader SR = null;
             try
             {
                 // Reading Information
-                StreamReader SR = new StreamReader(OpenFileDialogFC.FileName);
+                SR = new StreamReader(OpenFileDialogFC.FileName);
                 SeqCount = 0;
                 string tmp = SR.ReadToEnd();
                 // The sequence count is taken from the last line that starts with "[": its
@@ -270,6 +271,7 @@ namespace ExCaliBAR
             }
             catch
             {
+                if (SR != null) SR.Close();
                 SetEnable(ButtonOpen, true);
                 SetText(StripStatusLabelComment, "Files didn't open.");
                 MessageBox.Show("There is a problem in open procedure.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -148,6 +148,20 @@ public class FormDBDC : System.Windows.Forms.Form
         	control.Visible = Vis;
       	}
    }
+    // Update Value in DataGridView cell (GUI Thread Safe mode)
+	private delegate void SetCellValueCallBack(DataGridView control, int col, int row, string value);
+	private void SetCellValue(DataGridView control, int col, int row, string value)
+	{
+		if (this.InvokeRequired)
+		{
+			SetCellValueCallBack d = new SetCellValueCallBack(SetCellValue);
+			this.Invoke(d, new object[]{control, col, row, value});
+		}
+		else
+		{
+			control[col, row].Value = value;
+		}
+	}
 
     /// <summary>
     /// Counts '&gt;' minus '&lt;'. A '&lt;' cancels one '&gt;', which matches OneFileOpen skipping
@@ -166,50 +180,64 @@ public class FormDBDC : System.Windows.Forms.Form
 	// Open Files thread
 	private void OpenFileThread()
 	{
-		for (int i = 0; i < FileNames.Length; i++) 
+		try
 		{
-            // Oeen each file
-            rd = new StreamReader(FileNames[i]);
-            // The first pass only counts records, so the grid rows and the Genes array can be
-            // sized before any cell is filled.
-            RowCount += ComputeCount(rd.ReadToEnd());
-            rd.Close();
-		}
-		// Counts of rows
-        SetRowsCount(DataGridViewGenes, RowCount);
-		// Initial Genes string[]
-		Genes = new string[RowCount];
-		// ProgressBar memebers
-		SetProgressBarValue(StripProgressBar, 0, RowCount);
-		// The second pass fills rows in file order, and RowInd carries on across files. Each
-		// file's rows follow straight after the previous file's rows.
-		for (int i = 0; i < FileNames.Length; i++)
-		{
-			// Oeen each file
-			rd = new StreamReader(FileNames[i]);
-			// On the first file that fails, the grid is emptied and no later files are read. Rows
-			// already filled from earlier files are dropped as well.
-			if (!OneFileOpen(rd.ReadToEnd()))
+			for (int i = 0; i < FileNames.Length; i++) 
 			{
-				rd.Close();
-				SetText(StripStatusLabelComment, "Files didn't open.");
-				RowCount = 0;
-				SetRowsCount(DataGridViewGenes, 0);
-				SetEnable(ButtonOpen, true);
-                // Free memory
-				GC.Collect();
-                System.Windows.Forms.MessageBox.Show("Files format is not correct.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
+                // Oeen each file
+                rd = new StreamReader(FileNames[i]);
+                // The first pass only counts records, so the grid rows and the Genes array can be
+                // sized before any cell is filled.
+                RowCount += ComputeCount(rd.ReadToEnd());
+                rd.Close();
 			}
-			rd.Close();
+			// Counts of rows
+            SetRowsCount(DataGridViewGenes, RowCount);
+			// Initial Genes string[]
+			Genes = new string[RowCount];
+			// ProgressBar memebers
+			SetProgressBarValue(StripProgressBar, 0, RowCount);
+			// The second pass fills rows in file order, and RowInd carries on across files. Each
+			// file's rows follow straight after the previous file's rows.
+			for (int i = 0; i < FileNames.Length; i++)
+			{
+				// Oeen each file
+				rd = new StreamReader(FileNames[i]);
+				// On the first file that fails, the grid is emptied and no later files are read. Rows
+				// already filled from earlier files are dropped as well.
+				if (!OneFileOpen(rd.ReadToEnd()))
+				{
+					rd.Close();
+					SetText(StripStatusLabelComment, "Files didn't open.");
+					RowCount = 0;
+					SetRowsCount(DataGridViewGenes, 0);
+					SetEnable(ButtonOpen, true);
+                    // Free memory
+					GC.Collect();
+                    System.Windows.Forms.MessageBox.Show("Files format is not correct.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+				}
+				rd.Close();
+			}
+            SetVisible(DataGridViewGenes, true);
+			SetText(StripStatusLabelGenesCount, "     Samples Count: "+RowCount.ToString());
+			SetText(StripStatusLabelComment, "Files successfully opened.");
+			SetEnable(ButtonStartEdit, true);
+            SetEnable(ButtonOpen, true);
+			// Free memory
+			GC.Collect();
 		}
-        SetVisible(DataGridViewGenes, true);
-		SetText(StripStatusLabelGenesCount, "     Samples Count: "+RowCount.ToString());
-		SetText(StripStatusLabelComment, "Files successfully opened.");
-		SetEnable(ButtonStartEdit, true);
-        SetEnable(ButtonOpen, true);
-		// Free memory
-		GC.Collect();
+		// A file that cannot be read (removed, or locked by another program) ends the open the
+		// same way as a file in the wrong format.
+		catch
+		{
+			if (rd != null) rd.Close();
+			SetText(StripStatusLabelComment, "Files didn't open.");
+			RowCount = 0;
+			SetRowsCount(DataGridViewGenes, 0);
+			SetEnable(ButtonOpen, true);
+			System.Windows.Forms.MessageBox.Show("Files format is not correct.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+		}
 	}
     // Open File submenu event
     private void OpenFile_Click(object sender, System.EventArgs e)
@@ -276,8 +304,8 @@ public class FormDBDC : System.Windows.Forms.Form
 					// split a record, so the counts stay equal to ComputeCount's.
 					if (!IsP)
 					{
-						DataGridViewGenes[0, RowInd].Value = CorrectGenes(st.Substring(start + 1, i - start - 1));
-						DataGridViewGenes[1, RowInd].Value = "";
+						SetCellValue(DataGridViewGenes, 0, RowInd, CorrectGenes(st.Substring(start + 1, i - start - 1)));
+						SetCellValue(DataGridViewGenes, 1, RowInd, "");
 						RowInd++;
 						SetProgressBarValue(StripProgressBar, RowInd, RowCount);
 						start = i;
@@ -288,8 +316,8 @@ public class FormDBDC : System.Windows.Forms.Form
                 // substring runs through that last character.
                 if (i == st.Length - 1)
                 {
-                    DataGridViewGenes[0, RowInd].Value = CorrectGenes(st.Substring(start + 1, i - start));
-                    DataGridViewGenes[1, RowInd].Value = "";
+                    SetCellValue(DataGridViewGenes, 0, RowInd, CorrectGenes(st.Substring(start + 1, i - start)));
+                    SetCellValue(DataGridViewGenes, 1, RowInd, "");
                     RowInd++;
                     SetProgressBarValue(StripProgressBar, RowInd, RowCount);
                     start = i;
@@ -459,7 +487,7 @@ public class FormDBDC : System.Windows.Forms.Form
         }
         catch
         {
-            StripStatusLabelComment.Text = "Files didn't save.";
+            SetText(StripStatusLabelComment, "Files didn't save.");
             System.Windows.Forms.MessageBox.Show("There is a problem in save procedure.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
@@ -513,7 +541,7 @@ public class FormDBDC : System.Windows.Forms.Form
         }
         catch
         {
-            StripStatusLabelComment.Text = "Files didn't save.";
+            SetText(StripStatusLabelComment, "Files didn't save.");
             System.Windows.Forms.MessageBox.Show("There is a problem in save procedure.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }

@@ -29,6 +29,17 @@ public class FormMain : System.Windows.Forms.Form
 		Converter.Activate();
 	}
 
+	// The tool windows only hide when closed, so they are disposed with the main window
+	protected override void Dispose(bool disposing)
+	{
+		if (disposing)
+		{
+			DBDC.Dispose();
+			Converter.Dispose();
+		}
+		base.Dispose(disposing);
+	}
+
 	private void InitializeComponent()
 	{
 		this.MenuStripMain = new System.Windows.Forms.MenuStrip();

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using static ExCaliBAR.Tests.Private;
@@ -44,6 +45,26 @@ namespace ExCaliBAR.Tests
             Assert.Equal("Files successfully opened.", Get<ToolStripStatusLabel>(form, "StripStatusLabelComment").Text);
             Assert.Equal("     Samples Count: 3", Get<ToolStripStatusLabel>(form, "StripStatusLabelGenesCount").Text);
             Assert.True(Get<Button>(form, "ButtonStartEdit").Enabled);
+        }
+
+        // J1, the grid filled from Open's worker thread while the window is shown
+        [Fact]
+        public void OpenFillsTheShownGridFromItsThread()
+        {
+            FormDBDC form = new FormDBDC();
+            form.Show();
+            Call(form, "SetRowsCount", Get<DataGridView>(form, "DataGridViewGenes"), 1);
+            Set(form, "RowCount", 1);
+            Set(form, "Genes", new string[1]);
+            Set(form, "rd", StreamReader.Null);
+            bool opened = false;
+            Control.CheckForIllegalCrossThreadCalls = true;
+            Thread worker = new Thread(() => opened = (bool)Call(form, "OneFileOpen", ">" + Titles[0] + "\n" + Sequences[0] + "\n"));
+            worker.Start();
+            while (worker.IsAlive) Application.DoEvents();
+            Control.CheckForIllegalCrossThreadCalls = false;
+            form.Dispose();
+            Assert.True(opened);
         }
 
         // J1, a file that is not FASTA
