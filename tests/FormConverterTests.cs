@@ -49,7 +49,6 @@ namespace ExCaliBAR.Tests
             return lines.Skip(1).ToArray();
         }
 
-        // J6
         [Fact]
         public void OpenSortsThePairs()
         {
@@ -62,28 +61,24 @@ namespace ExCaliBAR.Tests
             Assert.True(Get<Button>(form, "ButtonOpen").Enabled);
         }
 
-        // J7
         [Fact]
         public void IntraTextSavesTheIntraspecificPairs()
         {
             Assert.Equal(Intra, SaveText("ExportIntraText"));
         }
 
-        // J8
         [Fact]
         public void InterTextSavesTheInterspecificPairs()
         {
             Assert.Equal(Inter, SaveText("ExportInterText"));
         }
 
-        // J9
         [Fact]
         public void IntraExcelShowsTheIntraspecificPairs()
         {
             Assert.Equal(Intra, SaveExcel("ExportIntraExcel"));
         }
 
-        // J10
         [Fact]
         public void InterExcelShowsTheInterspecificPairs()
         {

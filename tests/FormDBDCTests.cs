@@ -32,7 +32,6 @@ namespace ExCaliBAR.Tests
             return form;
         }
 
-        // J1
         [Fact]
         public void OpenReadsEveryRecordOfSeveralFiles()
         {
@@ -47,7 +46,7 @@ namespace ExCaliBAR.Tests
             Assert.True(Get<Button>(form, "ButtonStartEdit").Enabled);
         }
 
-        // J1, the grid filled from Open's worker thread while the window is shown
+        // The grid filled from Open's worker thread while the window is shown
         [Fact]
         public void OpenFillsTheShownGridFromItsThread()
         {
@@ -67,7 +66,7 @@ namespace ExCaliBAR.Tests
             Assert.True(opened);
         }
 
-        // J1, a file that is not FASTA
+        // A file that is not FASTA
         [Fact]
         public void OpenRejectsAFileThatIsNotFasta()
         {
@@ -75,7 +74,6 @@ namespace ExCaliBAR.Tests
             Assert.False((bool)Call(form, "OneFileOpen", "no records here\n"));
         }
 
-        // J2
         [Fact]
         public void StartEditFillsTheEditedTitles()
         {
@@ -99,7 +97,6 @@ namespace ExCaliBAR.Tests
             Assert.Equal("Genus.species", form.EditGene("Genus.species"));
         }
 
-        // J3
         [Fact]
         public void TextSavesFastaWithEditedTitles()
         {
@@ -111,7 +108,6 @@ namespace ExCaliBAR.Tests
                 File.ReadAllLines(path));
         }
 
-        // J4
         [Fact]
         public void ExcelShowsEachRecordWithItsOwnSequence()
         {

@@ -6,7 +6,6 @@ namespace ExCaliBAR.Tests
 {
     public class FormMainTests
     {
-        // J0, J5, J11
         [Theory]
         [InlineData("ToolStripMenuItemDBDC", "DBDC", "ButtonStartEdit")]
         [InlineData("ToolStripMenuItemConverter", "Converter", "ButtonSaveIntraText")]
