@@ -167,13 +167,13 @@ public class FormDBDC : System.Windows.Forms.Form
     /// Counts '&gt;' minus '&lt;'. A '&lt;' cancels one '&gt;', which matches OneFileOpen skipping
     /// the next '&gt;' after a '&lt;'. For example, "&gt;a&lt;b&gt;c&gt;d" gives 3 - 1 = 2 records.
     /// </summary>
-    private int ComputeCount(string js)
+    private int ComputeCount(string st)
     {
         int i = 0, k = 0;
-        for (i = 0; i < js.Length; i++)
-            if (js[i] == '>')
+        for (i = 0; i < st.Length; i++)
+            if (st[i] == '>')
                 k++;
-            else if (js[i] == '<')
+            else if (st[i] == '<')
                 k--;
         return k;
     }
@@ -291,7 +291,7 @@ public class FormDBDC : System.Windows.Forms.Form
 	private bool OneFileOpen(string st)
 	{
 		int i, start=0;
-		bool IsP=false;
+		bool SkipNext=false;
 		try
 		{
 			// Starts at 1 because st[0] is taken to be the '>' of the first record, with start = 0
@@ -300,9 +300,9 @@ public class FormDBDC : System.Windows.Forms.Form
 			{
 				if (st[i] == '>')
 				{
-					// A '<' seen earlier sets IsP. The next '>' then only clears IsP and does not
-					// split a record, so the counts stay equal to ComputeCount's.
-					if (!IsP)
+					// A '<' seen earlier sets SkipNext. The next '>' then only clears SkipNext and does
+					// not split a record, so the counts stay equal to ComputeCount's.
+					if (!SkipNext)
 					{
 						SetCellValue(DataGridViewGenes, 0, RowInd, CorrectGenes(st.Substring(start + 1, i - start - 1)));
 						SetCellValue(DataGridViewGenes, 1, RowInd, "");
@@ -310,7 +310,7 @@ public class FormDBDC : System.Windows.Forms.Form
 						SetProgressBarValue(StripProgressBar, RowInd, RowCount);
 						start = i;
 					}
-					else IsP = false;
+					else SkipNext = false;
 				}
                 // The last record has no '>' after it, so it is closed at the final character. The
                 // substring runs through that last character.
@@ -322,7 +322,7 @@ public class FormDBDC : System.Windows.Forms.Form
                     SetProgressBarValue(StripProgressBar, RowInd, RowCount);
                     start = i;
                 }
-				if (st[i] == '<') IsP = true;
+				if (st[i] == '<') SkipNext = true;
 			}
 			rd.Close();
 			return true;
@@ -344,7 +344,7 @@ public class FormDBDC : System.Windows.Forms.Form
 		return true;
 	}
     // Edit one genes title
-    public string EditGene(string j)
+    public string EditGene(string title)
     {
         try
         {
@@ -352,9 +352,9 @@ public class FormDBDC : System.Windows.Forms.Form
             // " cf. " is taken out so the rest of the rules see a plain title. After the recursive
             // edit, "cf. " is put back after the first space, for example "Genus cf. species"
             // becomes "Genus cf. species" again.
-            if (j.Contains(" cf. "))
+            if (title.Contains(" cf. "))
             {
-                rs = j.Replace(" cf. ", " ");
+                rs = title.Replace(" cf. ", " ");
                 rs = EditGene(rs);
                 rs = rs.Insert(rs.IndexOf(' ') + 1, "cf. ");
                 return rs;
@@ -362,16 +362,16 @@ public class FormDBDC : System.Windows.Forms.Form
             // Example: "AB12-07|Genus species|COI-5P|X" is cut before "|COI-5P" to give
             // "AB12-07|Genus species". The '-' through the character before the '|' is removed,
             // giving "AB12|Genus species", and then the '|' becomes a space.
-            if (j.Contains("COI-5P"))
+            if (title.Contains("COI-5P"))
             {
-                rs = j.Substring(0, j.LastIndexOf("COI-5P") - 1);
+                rs = title.Substring(0, title.LastIndexOf("COI-5P") - 1);
                 rs = rs.Remove(rs.IndexOf('-'), rs.IndexOf('|') - rs.IndexOf('-'));
                 rs = rs.Replace('|', ' ');
                 return rs;
             }
             // Everything up to and including the first '|' is dropped. If no '|' exists, IndexOf
             // gives -1 and nothing is removed.
-            temp = j.Remove(0, j.IndexOf('|') + 1);
+            temp = title.Remove(0, title.IndexOf('|') + 1);
             // A leading all-digit prefix before ':' is stripped. IsNum rejects an empty prefix, so
             // ":x" is left alone here.
             if (temp.IndexOf(':') > 0 && IsNum(temp.Substring(0, temp.IndexOf(':'))))
@@ -408,12 +408,12 @@ public class FormDBDC : System.Windows.Forms.Form
             }
             return temp;
         }
-        catch { return j; }
+        catch { return title; }
     }
     // StartEdit button event
 	private void StartEdit_Click(object sender, System.EventArgs e)
 	{
-		bool Q = false;
+		bool AnyUnchanged = false;
 		string temp="";
 		try
 		{
@@ -426,13 +426,13 @@ public class FormDBDC : System.Windows.Forms.Form
                 // A title that EditGene returns unchanged is marked red so it can be set by hand.
                 if (temp == DataGridViewGenes[0, i].Value.ToString())
                 {
-                    Q = true;
+                    AnyUnchanged = true;
                     DataGridViewGenes[1, i].Style.ForeColor = Color.Red;
                 }
 				DataGridViewGenes[1, i].Value = temp;		
 				StripProgressBar.Value += 1;
 			}
-			if (Q) System.Windows.Forms.MessageBox.Show("Some Genes format don't relized, please set those manually.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			if (AnyUnchanged) System.Windows.Forms.MessageBox.Show("Some Genes format don't relized, please set those manually.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			StripStatusLabelComment.Text = "Genes successfully edited.";
 			ButtonSaveExcel.Enabled = true;
 			ButtonSaveText.Enabled = true;
