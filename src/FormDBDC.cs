@@ -465,12 +465,10 @@ public class FormDBDC : System.Windows.Forms.Form
     {
         try
         {
-            string temp;
-            temp = SaveFileDialogMain.FileName;
             SetText(StripStatusLabelComment, "Saving files ...");
             int ind = 0;
             SetProgressBarValue(StripProgressBar, ind, RowCount);
-            wr = new StreamWriter(temp);
+            wr = new StreamWriter(SaveFileDialogMain.FileName);
             for (int i = 0; i < RowCount; i++)
             {
                 // Each record is written as ">", the edited title, a CRLF, and then the sequence
@@ -496,19 +494,16 @@ public class FormDBDC : System.Windows.Forms.Form
     {
         try
         {
-            DataGridView m_grdData = this.DataGridViewGenes;
             SetText(StripStatusLabelComment, "Saving files ...");
             int ind = 0;
             SetProgressBarValue(StripProgressBar, ind, RowCount);
             // Excel Object
-            Excel.Application oExcel = new Excel.Application { };
+            Excel.Application oExcel = new Excel.Application();
             if (oExcel == null)
             {
                 throw (new Exception());
             }
-            // Switches to en-US before the workbook calls. The previous culture is stored in
-            // oldCI.
-            System.Globalization.CultureInfo oldCI = Thread.CurrentThread.CurrentCulture;
+            // Switches to en-US before the workbook calls.
             Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
             // Set header titles in first row
             Excel.Workbooks oBooks = oExcel.Workbooks;
@@ -522,19 +517,19 @@ public class FormDBDC : System.Windows.Forms.Form
                 oRange1.Font.Bold = true;
             }
             // Copy the grid values and the sequences into a string array
-            string[,] TempGenes = new string[m_grdData.Rows.Count, Headers.Length];
-            for (int i = 0; i < m_grdData.Rows.Count; i++)
+            string[,] TempGenes = new string[DataGridViewGenes.Rows.Count, Headers.Length];
+            for (int i = 0; i < DataGridViewGenes.Rows.Count; i++)
             {
-                for (int j = 0; j < m_grdData.Columns.Count; j++)
+                for (int j = 0; j < DataGridViewGenes.Columns.Count; j++)
                 {
-                    TempGenes[i, j] = m_grdData[j, i].Value.ToString();
+                    TempGenes[i, j] = DataGridViewGenes[j, i].Value.ToString();
                 }
                 TempGenes[i, 2] = Genes[i];
                 ind++;
                 SetProgressBarValue(StripProgressBar, ind, RowCount);
             }
             // Transfer Values to Excel
-            Excel.Range start = oSheet.get_Range("A2", "C" + (m_grdData.RowCount + 1).ToString());
+            Excel.Range start = oSheet.get_Range("A2", "C" + (DataGridViewGenes.RowCount + 1).ToString());
             start.Value2 = TempGenes;
             oExcel.Visible = true;
             SetText(StripStatusLabelComment, "Files successfully saved.");
