@@ -321,9 +321,8 @@ namespace ExCaliBAR
                 {
                     return;
                 }
-                CultureInfo CI = Thread.CurrentThread.CurrentCulture;
-                // The thread culture is switched to en-US before any Excel calls. The original
-                // culture is saved in CI but is never restored afterwards.
+                // The thread culture is switched to en-US before any Excel calls and is never
+                // restored afterwards.
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
                 Excel.Workbooks excelWbs = excelApp.Workbooks;
                 Excel.Workbook excelWb = excelWbs.Add(Excel.XlWBATemplate.xlWBATWorksheet);
@@ -342,7 +341,7 @@ namespace ExCaliBAR
                 // All rows are built in one array and written with a single Value2 assignment. The
                 // range A2 to C(count+1) matches the array shape, leaving row 1 for the headers.
                 // Example: 3 pairs fill A2:C4.
-                object[,] vals = new string[IntraCount, 3];
+                string[,] vals = new string[IntraCount, Headers.Length];
                 int j;
                 for (j = 0; j < IntraCount; j++)
                 {
@@ -350,12 +349,12 @@ namespace ExCaliBAR
                     i2 = IntraInd[j].Y;
                     vals[j, 0] = JoinData(AllSeq[i1].ID, AllSeq[i1].Species, AllSeq[i1].Genus);
                     vals[j, 1] = JoinData(AllSeq[i2].ID, AllSeq[i2].Species, AllSeq[i2].Genus);
-                    vals[j, 2] = Dists[i1, i2].ToString();
+                    vals[j, 2] = Dists[i1, i2];
 
                     k++;
                     SetProgressBarValue(StripProgressBar, k, IntraCount);
                 }
-                Excel.Range RC = (Excel.Range)excelWs.get_Range("A2", "C" + (IntraCount + 1).ToString());
+                Excel.Range RC = excelWs.get_Range("A2", "C" + (IntraCount + 1).ToString());
                 RC.Value2 = vals;
                 // Excel is shown instead of saved, so the workbook is left open for the user to
                 // keep or discard.
@@ -381,7 +380,6 @@ namespace ExCaliBAR
                 {
                     return;
                 }
-                CultureInfo CI = Thread.CurrentThread.CurrentCulture;
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
                 Excel.Workbooks excelWbs = excelApp.Workbooks;
                 Excel.Workbook excelWb = excelWbs.Add(Excel.XlWBATemplate.xlWBATWorksheet);
@@ -397,7 +395,7 @@ namespace ExCaliBAR
                     r.Interior.ColorIndex = 15;
                     r.Font.Bold = true;
                 }
-                object[,] vals = new string[InterCount, 3];
+                string[,] vals = new string[InterCount, Headers.Length];
                 int j;
                 for (j = 0; j < InterCount; j++)
                 {
@@ -409,7 +407,7 @@ namespace ExCaliBAR
                     k++;
                     SetProgressBarValue(StripProgressBar, k, InterCount);
                 }
-                Excel.Range RC = (Excel.Range)excelWs.get_Range("A2", "C" + (InterCount + 1).ToString());
+                Excel.Range RC = excelWs.get_Range("A2", "C" + (InterCount + 1).ToString());
                 RC.Value2 = vals;
                 excelApp.Visible = true;
                 SetText(StripStatusLabelComment, "Files successfully saved.");
@@ -441,7 +439,7 @@ namespace ExCaliBAR
                     i2 = InterInd[i].Y;
                     SW.WriteLine(JoinData(AllSeq[i1].ID, AllSeq[i1].Species, AllSeq[i1].Genus) + "\t\t" +
                         JoinData(AllSeq[i2].ID, AllSeq[i2].Species, AllSeq[i2].Genus) + "\t\t" +
-                        Dists[i1, i2].ToString());
+                        Dists[i1, i2]);
                     l++;
                     SetProgressBarValue(StripProgressBar, l, InterCount);
                 }
@@ -472,7 +470,7 @@ namespace ExCaliBAR
                     i2 = IntraInd[i].Y;
                     SW.WriteLine(JoinData(AllSeq[i1].ID, AllSeq[i1].Species, AllSeq[i1].Genus) + "\t\t" +
                         JoinData(AllSeq[i2].ID, AllSeq[i2].Species, AllSeq[i2].Genus) + "\t\t" +
-                        Dists[i1, i2].ToString());
+                        Dists[i1, i2]);
                     l++;
                     SetProgressBarValue(StripProgressBar, l, IntraCount);
                 }
